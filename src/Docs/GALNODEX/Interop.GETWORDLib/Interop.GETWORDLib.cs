@@ -156,4 +156,20 @@ namespace GETWORDLib {
         [DispId(-552)]
         void AboutBox();
     }
+    
+    [ComImport()]
+    [Guid("8ADEB102-768C-4520-BBD5-7775385DF529")]
+    [CoClass(typeof(GetWordClass))]
+    public interface GetWord : _DGetWord, _DGetWordEvents_Event {
+    }
+    
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    public interface _DGetWordEvents {
+    }
+    
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DGetWordEvents_Event {
+    }
 }
