@@ -91,8 +91,8 @@ namespace GetWordStandIn {
         public int GetRectStringPairs(int hWnd, int left, int top, int right, int bottom, ref string pstrOut, ref string uRectList) {
             List<string> texts = new List<string>();
             List<string> rects = new List<string>();
+            int first = Math.Max(0, (left + CellWidth - 1) / CellWidth);
             for (int row = 0; row < lines.Length; row++) {
-                int first = Math.Max(0, (left + CellWidth - 1) / CellWidth);
                 int end = Math.Min(lines[row].Length, (right + CellWidth - 1) / CellWidth);
                 if (row * CellHeight >= top && row * CellHeight < bottom && first < end) {
                     texts.Add(lines[row].Substring(first, end - first));
